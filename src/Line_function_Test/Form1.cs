@@ -360,7 +360,7 @@ namespace Line_function_Test
                     if (arrayLocation == -1)
                         arrayLocation = Array.IndexOf(probablityList, scaledFactorX + 1);
                     if (arrayLocation == -1)
-                        arrayLocation = Array.IndexOf(probablityList, scaledFactorX + 1);
+                        arrayLocation = Array.IndexOf(probablityList, scaledFactorX - 1);
                     ZscoreLine[0] = new Point(arrayLocation, scaledFactorX);
                     ZscoreLine[1] = new Point(arrayLocation, 0);
                 }
@@ -371,7 +371,7 @@ namespace Line_function_Test
                     if (arrayLocation == -1)
                         arrayLocation = Array.LastIndexOf(probablityList, scaledFactorX - 1);
                     if (arrayLocation == -1)
-                        arrayLocation = Array.LastIndexOf(probablityList, scaledFactorX - 1);
+                        arrayLocation = Array.LastIndexOf(probablityList, scaledFactorX + 1);
                     ZscoreLine[0] = new Point(arrayLocation, scaledFactorX);
                     ZscoreLine[1] = new Point(arrayLocation, 0);
                 }
@@ -393,6 +393,8 @@ namespace Line_function_Test
             int arrayLocation = Array.IndexOf(probablityList, factorX);
             if (arrayLocation == -1)
                 arrayLocation = Array.IndexOf(probablityList, factorX - 1);
+            if (arrayLocation == -1)
+                arrayLocation = Array.IndexOf(probablityList, factorX + 1);
 
             quartile1Line[0] = new Point(arrayLocation, factorX);
             quartile1Line[1] = new Point(arrayLocation, 0);
@@ -409,6 +411,8 @@ namespace Line_function_Test
             arrayLocation = Array.LastIndexOf(probablityList, factorX);
             if (arrayLocation == -1)
                 arrayLocation = Array.LastIndexOf(probablityList, factorX - 1);
+            if (arrayLocation == -1)
+                arrayLocation = Array.LastIndexOf(probablityList, factorX + 1);
 
             quartile3Line[0] = new Point(arrayLocation, factorX);
             quartile3Line[1] = new Point(arrayLocation, 0);
