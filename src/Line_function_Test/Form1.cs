@@ -116,6 +116,7 @@ namespace Line_function_Test
                 items = observations;
                 listBoxObservations.DataSource = items;
                 observations.RemoveAt(listBoxObservations.SelectedIndex);
+                ((CurrencyManager)BindingContext[observations]).Refresh();
                 listBoxObservations.DataSource = null;
                 listBoxObservations.DataSource = observations;
                 Array.Clear(ZscoreLine, 0, ZscoreLine.Count());
@@ -233,6 +234,7 @@ namespace Line_function_Test
         private void clearObservationsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             observations.Clear();
+            ((CurrencyManager)BindingContext[observations]).Refresh();
             listBoxObservations.DataSource = null;
             lblFirstQuartile.Text = "";
             lblMedian.Text = "";
