@@ -430,6 +430,8 @@ namespace Line_function_Test
 
             //Find the value being equal to Y
             arrayLocation = Array.LastIndexOf(probablityList, factorX, 300);
+            if (median > mean)
+                arrayLocation = Array.IndexOf(probablityList, factorX, 300);
             if (arrayLocation == -1)
                 arrayLocation = Array.LastIndexOf(probablityList, factorX - 1);
 
