@@ -308,7 +308,7 @@ namespace Line_function_Test
                 //Adjust scale at the peak to fit better if necessary
                 if ((factorX * scale) > 325 && i == 299)
                 {
-                    scale -= 25;
+                    scale -= Math.Min(25, scale - 300 / factorX);
                     i = -1;
                 }
                 if ((factorX * scale) < 250 && i == 299)

@@ -143,6 +143,11 @@ namespace Line_function_Test.Tests
             Assert.Equal("Q3: 95", Label("lblThirdQuartile"));
             using (Graphics g = form.CreateGraphics())
                 Raise(form, "OnPaint", new PaintEventArgs(g, form.ClientRectangle));
+
+            //A small spread, where one scale step of 25 jumps the peak over the 250-325 window
+            Menu("lineToolStripMenuItem", "clearObservationsToolStripMenuItem").PerformClick();
+            AddScores(1.0, 1.05, 1.1);
+            Assert.InRange(Field<Point[]>("probabilityCurve")[300].Y, 250, 330);
         }
 
         [Fact]
