@@ -557,6 +557,9 @@ namespace Line_function_Test
         {
             var h = (b - a) / 8;
             var to_return = (h * (f(a) + 3 * f((2 * a + b) / 3) + 3 * f((a + 2 * b) / 3) + f(b)));
+            //One panel is only close over a short range: add up the two halves until each is short or zero
+            if (Math.Abs(b - a) > 0.5 && to_return != 0)
+                to_return = Integral(f, a, (a + b) / 2) + Integral(f, (a + b) / 2, b);
             return to_return;
         }
 

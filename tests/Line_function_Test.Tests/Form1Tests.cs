@@ -234,6 +234,10 @@ namespace Line_function_Test.Tests
             Assert.Equal("With a Score of: 90\nIt has a Z score of: 0.56.\nIt has a probablity of\nbeing higher than: 71% \nof all scores",
                 Label("labelZScore"));
             AssertLineAt("ZscoreLine", 300 + 8 / 14.405 * 75);
+
+            //Four standard deviations above the mean
+            Type("txtBoxZScore", "140");
+            Assert.Contains("higher than: 100%", Label("labelZScore"));
         }
 
         [Fact]
