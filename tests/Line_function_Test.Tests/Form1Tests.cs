@@ -187,16 +187,11 @@ namespace Line_function_Test.Tests
             Assert.Equal(new[] { 70.0, 90, 65, 100 }, Listed());
             Assert.Equal("Total Observations: 4", Label("labelNumberOfObservations"));
             Assert.Equal("Mean: 81.25", Label("labelMean"));
-        }
 
-        [Fact]
-        public void DoubleClickLastScore_RemovesIt()
-        {
-            AddScores(70, 85, 90, 65, 100);
-            DoubleClickScore(4);
-
-            Assert.Equal(new[] { 70.0, 85, 90, 65 }, Listed());
-            Assert.Equal("Total Observations: 4", Label("labelNumberOfObservations"));
+            //The last score, which leaves the list's position past its end
+            DoubleClickScore(3);
+            Assert.Equal(new[] { 70.0, 90, 65 }, Listed());
+            Assert.Equal("Total Observations: 3", Label("labelNumberOfObservations"));
         }
 
         [Fact]
