@@ -112,9 +112,7 @@ namespace Line_function_Test
         {
             if (listBoxObservations.SelectedItem != null)
             {
-                List<double> items = new List<double>();
-                items = observations;
-                listBoxObservations.DataSource = items;
+                listBoxObservations.DataSource = observations;
                 observations.RemoveAt(listBoxObservations.SelectedIndex);
                 ((CurrencyManager)BindingContext[observations]).Refresh();
                 listBoxObservations.DataSource = null;
